@@ -1,0 +1,13 @@
+using TALDAREN.Plugin.TraceManagement.Abstractions.Interfaces;
+using TALDAREN.Plugin.TraceManagement.Abstractions.Models.TraceProcessSettings;
+
+namespace TALDAREN.Plugin.TraceManagement.Abstractions.Implements;
+
+/// <summary>
+/// Adds nothing, so every call uses the interface's do-nothing defaults.
+/// </summary>
+public class DefaultTraceProcessSettingProvider : ITraceProcessSettingProvider
+{ }
+
+public class DefaultTraceProductModelConfigProvider : ITraceProductModelConfigProvider
+{ }
