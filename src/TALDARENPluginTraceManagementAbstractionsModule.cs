@@ -6,7 +6,7 @@ namespace TALDAREN.Plugin.TraceManagement.Abstractions
     /// Module class for the trace management abstractions; it declares no dependencies and
     /// configures no services itself.
     /// </summary>
-    public class TALDARENPluginTraceManagementAbstractionsModule
+    public class TALDARENPluginTraceManagementAbstractionsModule : AbpModule
     {
     }
 }
