@@ -1,5 +1,6 @@
 using TALDAREN.Plugin.TraceManagement.Abstractions.Implements;
 using TALDAREN.Plugin.TraceManagement.Abstractions.Interfaces;
+using TALDAREN.Plugin.TraceManagement.Abstractions.Models.TraceProductModelConfigs;
 using TALDAREN.Plugin.TraceManagement.Abstractions.Models.Traces;
 using Xunit;
 
@@ -79,6 +80,15 @@ public class ProviderTests
         Assert.Empty(await settings.GetProductInfoDistributionAsync(Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), "SN001"));
         Assert.Empty(await configs.GetListAsyncs());
         Assert.Null(await configs.GetAsyncs("M1", Guid.NewGuid(), "P1"));
+    }
+
+    [Fact]
+    public void Product_model_config_keeps_its_work_sections_when_read()
+    {
+        var config = System.Text.Json.JsonSerializer.Deserialize<TraceProductModelConfigModel>(
+            """{"ProductModel":"M1","ProductModel2WorkSections":[{"WorkSection2Params":[]}]}""");
+
+        Assert.Empty(Assert.Single(config!.ProductModel2WorkSections!).WorkSection2Params!);
     }
 
     [Fact]

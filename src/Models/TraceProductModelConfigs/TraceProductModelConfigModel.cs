@@ -21,7 +21,7 @@ public class TraceProductModelConfigModel : ExtensibleObject
     /// <summary>
     /// 指定工序的参数列表
     /// </summary>
-    public List<ProductModel2WorkSectionModel>? ProductModel2WorkSections { get; private set; }
+    public List<ProductModel2WorkSectionModel>? ProductModel2WorkSections { get; set; }
 
     /// <summary>
     /// Optional name for this config.
