@@ -1,5 +1,4 @@
 using TALDAREN.Plugin.TraceManagement.Abstractions.Models.Traces;
-using System.IO;
 
 namespace TALDAREN.Plugin.TraceManagement.Abstractions
 {

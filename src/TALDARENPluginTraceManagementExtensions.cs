@@ -1,4 +1,3 @@
-using System;
 using TALDAREN.Plugin.TraceManagement.Abstractions.Implements;
 using TALDAREN.Plugin.TraceManagement.Abstractions.Interfaces;
 using Microsoft.Extensions.DependencyInjection;

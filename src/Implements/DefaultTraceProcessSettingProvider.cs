@@ -1,5 +1,4 @@
 using TALDAREN.Plugin.TraceManagement.Abstractions.Interfaces;
-using TALDAREN.Plugin.TraceManagement.Abstractions.Models.TraceProcessSettings;
 
 namespace TALDAREN.Plugin.TraceManagement.Abstractions.Implements;
 

@@ -1,4 +1,3 @@
-using TALDAREN.Plugin.MesSuite.Abstractions.Enums;
 using TALDAREN.Plugin.TraceManagement.Abstractions.Models.Traces;
 using Volo.Abp.Data;
 

@@ -1,6 +1,5 @@
 using TALDAREN.Plugin.MesSuite.Abstractions.Enums;
 using TALDAREN.Plugin.TraceManagement.Abstractions.Enums;
-using Volo.Abp.ObjectExtending;
 
 namespace TALDAREN.Plugin.TraceManagement.Abstractions.Models.TraceProcessSettings;
 

@@ -1,4 +1,3 @@
-using SYC.Flow.Kernel;
 using Volo.Abp.ObjectExtending;
 
 namespace TALDAREN.Plugin.TraceManagement.Abstractions.Models.TraceProcessSettings;

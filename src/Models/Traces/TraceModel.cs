@@ -2,7 +2,6 @@ using TALDAREN.Plugin.MesSuite.Abstractions.Enums;
 using TALDAREN.Plugin.TraceManagement.Abstractions.Enums;
 using SYC.Flow.Kernel;
 using Volo.Abp.Data;
-using Volo.Abp.ObjectExtending;
 
 namespace TALDAREN.Plugin.TraceManagement.Abstractions.Models.Traces;
 

@@ -1,6 +1,4 @@
 using TALDAREN.Plugin.MesSuite.Abstractions.Enums;
-using TALDAREN.Plugin.TraceManagement.Abstractions.Enums;
-using Volo.Abp.Data;
 
 namespace TALDAREN.Plugin.TraceManagement.Abstractions.Models.Traces;
 
