@@ -122,7 +122,7 @@ namespace TALDAREN.Plugin.TraceManagement.Abstractions
         Task<List<TraceModel>> GetTracesAsync(string barCode, bool recursionUpdateCode = true, List<Guid> sectionIds = null, bool processdata = false, CancellationToken cancellationToken = default)
         {
             // Default barcode lookup returns an empty list, never null.
-            return Task.FromResult<List<TraceModel>>(new List<TraceModel>());
+            return Task.FromResult(new List<TraceModel>());
         }
 
         /// <summary>
